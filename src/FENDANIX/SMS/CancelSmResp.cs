@@ -1,0 +1,38 @@
+using System.Security;
+using System.Resources;
+
+namespace FENDANIX.SMS
+{
+    ///<summary>CancelSm_resp is used to reply to cancel_sm.</summary>
+    public class CancelSmResp : Header
+    {
+        ///<summary>cancel_sm_resp constructor.</summary>
+        public CancelSmResp()
+        { }
+        ///<summary>cancel_sm_resp constructor with its properties initialized.</summary>
+        ///<param name="status">SMSC error code.</param>
+        public CancelSmResp(CommandStatus status)
+        {
+            this.eSqhS8Ggc = 16;
+            this.nXgLZIso8 = CommandSet.QuerySmResp;
+            this.ATAkui8T0 = status;
+            this.aq = 0;
+        }
+        internal static CancelSmResp FJCt3u4l7(mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buffer, ref int offset)
+        {
+            CancelSmResp response = new CancelSmResp();
+            try
+            {
+                response.eSqhS8Ggc = buffer.iFxhiJ03x(ref offset);
+                response.nXgLZIso8 = (CommandSet)buffer.iFxhiJ03x(ref offset);
+                response.ATAkui8T0 = (CommandStatus)buffer.iFxhiJ03x(ref offset);
+                response.aq = buffer.iFxhiJ03x(ref offset);
+            }
+            catch
+            {
+                response = null;
+            }
+            return response;
+        }
+    }
+}

@@ -1,0 +1,419 @@
+using FENDANIX.SMS;
+using System;
+using System.Security;
+using System.Runtime.Serialization;
+using System.Resources;
+
+namespace FENDANIX.SMS
+{
+    ///<summary>Packet used to send SMS to ESME.</summary>
+    [System.Serializable]
+    public class DeliverSm : Header, ISerializable
+    {
+        private string serviceType;
+        private byte sourceAddrTon;
+        private byte sourceAddrNpi;
+        private string sourceAddr;
+        private byte destAddrTon;
+        private byte destAddrNpi;
+        private string destAddr;
+        private byte esmClass;
+        private byte protocolId;
+        private byte priorityFlag;
+        private string scheduleDeliveryTime;
+        private string validityPeriod;
+        private byte registeredDelivery;
+        private byte replaceIfPresentFlag;
+        private byte dataCoding;
+        private byte smDefaultMsgId;
+        private byte smLength;
+        private mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n shortMessage;
+        private UserData userData;
+        private TLVCollection optional;
+        private ushort messageReferenceNumber;
+        private byte totalSegments;
+        private byte segmentNumber;
+        private byte[] packetBytes;
+
+        #region Constructors
+
+        ///<summary>Constructs a new instance of the DeliverSm class.</summary>
+        public DeliverSm()
+        {
+            optional = new TLVCollection();
+        }
+
+        internal DeliverSm(Header head, mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buf)
+        {
+            this.eSqhS8Ggc = head.Length;
+            this.nXgLZIso8 = head.Command;
+            this.ATAkui8T0 = head.Status;
+            aq = head.Sequence;
+        }
+        #endregion
+
+        #region Properties
+
+        ///<summary>Service type.</summary>
+        public string ServiceType
+        {
+            get
+            {
+                return this.serviceType;
+            }
+            set
+            {
+                string text = value;
+                int maxLength = 5;
+                if (text.Length > maxLength)
+                {
+                    throw new System.ArgumentOutOfRangeException(e.q("UwBlAHIAdgBpAGMAZQBUAHkAcABlAA=="), e.q("TABlAG4AZwB0AGgAIAB0AG8AbwAgAGwAbwBuAGcALgAgAFMAaABvAHUAbABkACAAYgBlACAAbgBvAHQAIABtAG8AcgBlACAAdABoAGEAbgAgAA==") + maxLength + e.q("LgA="));
+                }
+                this.serviceType = text;
+            }
+        }
+
+        ///<summary>Type of Number for source address.</summary>
+        public byte SourceAddrTon
+        {
+            get
+            {
+                return this.sourceAddrTon;
+            }
+        }
+
+        ///<summary>Numbering Plan Indicator for source address.</summary>
+        public byte SourceAddrNpi
+        {
+            get
+            {
+                return this.sourceAddrNpi;
+            }
+        }
+
+        ///<summary>Source address</summary>
+        public string SourceAddr
+        {
+            get
+            {
+                return this.sourceAddr;
+            }
+        }
+
+        ///<summary>Type of Number for destination address.</summary>
+        public byte DestAddrTon
+        {
+            get
+            {
+                return this.destAddrTon;
+            }
+        }
+
+        ///<summary>Numbering Plan Indicator for destination address.</summary>
+        public byte DestAddrNpi
+        {
+            get
+            {
+                return this.destAddrNpi;
+            }
+        }
+
+        ///<summary>Destination address</summary>
+        public string DestAddr
+        {
+            get
+            {
+                return this.destAddr;
+            }
+        }
+
+        ///<summary>Data_coding parameter.</summary>
+        public byte DataCoding
+        {
+            get
+            {
+                return this.dataCoding;
+            }
+        }
+
+        ///<summary>Concatenated short message msg_ref_num parameter..</summary>
+        public ushort MessageReferenceNumber
+        {
+            get
+            {
+                return this.messageReferenceNumber;
+            }
+        }
+
+        ///<summary>Concatenated short message total_segments parameter.</summary>
+        public byte TotalSegments
+        {
+            get
+            {
+                return this.totalSegments;
+            }
+        }
+
+        ///<summary>Concatenated short message segment_seqnum parameter.</summary>
+        public byte SegmentNumber
+        {
+            get
+            {
+                return this.segmentNumber;
+            }
+        }
+
+        ///<summary>Gets or sets this packet's User data section.</summary>
+        public UserData UserDataPdu
+        {
+            get
+            {
+                return this.userData;
+            }
+            set
+            {
+                this.userData = value;
+            }
+        }
+
+        ///<summary>Gets or sets the message mode of this packet.</summary>
+        public MessageModes MessageMode
+        {
+            get
+            {
+                return (MessageModes)(this.esmClass & 0x03);
+            }
+            set
+            {
+                this.esmClass |= System.Convert.ToByte(value);
+            }
+        }
+
+        ///<summary>Gets or sets the message type of this packet.</summary>
+        public MessageTypes MessageType
+        {
+            get
+            {
+                return (MessageTypes)(this.esmClass & 0x3C);
+            }
+            set
+            {
+                this.esmClass |= System.Convert.ToByte(value);
+            }
+        }
+
+        ///<summary>Return the GSM-specific message attribute of the packet.</summary>
+        public GSMSpecificFeatures MessageFeature
+        {
+            get
+            {
+                return (GSMSpecificFeatures)(this.esmClass & 0xC0);
+            }
+        }
+
+        ///<summary>Gets or sets the SMSC Delivery Receipt of this packet.</summary>
+        public SMSCDeliveryReceipt SMSCReceipt
+        {
+            get
+            {
+                return (SMSCDeliveryReceipt)(this.registeredDelivery & 0x3);
+            }
+            set
+            {
+                this.registeredDelivery |= System.Convert.ToByte(value);
+            }
+        }
+
+        ///<summary>Gets or sets the SME Acknowledgement of this packet.</summary>
+        ///<seealso cref="Acknowledgement" />
+        public SMEAcknowledgement Acknowledgement
+        {
+            get
+            {
+                return (SMEAcknowledgement)(this.registeredDelivery & 0xC);
+            }
+            set
+            {
+                this.registeredDelivery |= System.Convert.ToByte(value);
+            }
+        }
+
+        ///<summary>Gets or sets the Intermediate Notification of this packet.</summary>
+        ///<seealso cref="Notification" />
+        public IntermediateNotification Notification
+        {
+            get
+            {
+                return (IntermediateNotification)(this.registeredDelivery & 0x10);
+            }
+            set
+            {
+                this.registeredDelivery |= System.Convert.ToByte(value);
+            }
+        }
+
+        ///<summary>Optional parameters. You can attach as much as you want.</summary>
+        public TLVCollection Optional
+        {
+            get
+            {
+                return this.optional;
+            }
+        }
+
+        ///<summary>Gets the serialized bytes of this packet instance.</summary>
+        public byte[] PacketBytes
+        {
+            get
+            {
+                return this.packetBytes;
+            }
+        }
+        #endregion
+        static internal DeliverSm FJCt3u4l7(mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buffer, ref int offset)
+        {
+            DeliverSm packet = new DeliverSm();
+            try
+            {
+                packet.ReadFrom(buffer, ref offset);
+            }
+            catch
+            {
+                packet = null;
+            }
+            return packet;
+        }
+
+        private void ReadFrom(mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buffer, ref int offset)
+        {
+            int start = offset;
+
+            this.eSqhS8Ggc = buffer.iFxhiJ03x(ref offset);
+            long available = System.Convert.ToInt64(buffer.bx()) - start;
+            if (this.eSqhS8Ggc > available)
+            {
+                throw new System.ArgumentOutOfRangeException("buffer");
+            }
+            this.packetBytes = new byte[this.eSqhS8Ggc];
+            for (int i = 0; i < this.eSqhS8Ggc; i++)
+            {
+                this.packetBytes[i] = buffer.yt9OLIpGm()[offset - 4 + i];
+            }
+            this.nXgLZIso8 = (CommandSet)buffer.iFxhiJ03x(ref offset);
+            this.ATAkui8T0 = (CommandStatus)buffer.iFxhiJ03x(ref offset);
+            aq = buffer.iFxhiJ03x(ref offset);
+            this.serviceType = buffer.c58A4MQLf(ref offset);
+            this.sourceAddrTon = buffer.StUNI2dtu(ref offset);
+            this.sourceAddrNpi = buffer.StUNI2dtu(ref offset);
+            this.sourceAddr = buffer.c58A4MQLf(ref offset);
+            this.destAddrTon = buffer.StUNI2dtu(ref offset);
+            this.destAddrNpi = buffer.StUNI2dtu(ref offset);
+            this.destAddr = buffer.c58A4MQLf(ref offset);
+            this.esmClass = buffer.StUNI2dtu(ref offset);
+            this.protocolId = buffer.StUNI2dtu(ref offset);
+            this.priorityFlag = buffer.StUNI2dtu(ref offset);
+            this.scheduleDeliveryTime = buffer.c58A4MQLf(ref offset);
+            this.validityPeriod = buffer.c58A4MQLf(ref offset);
+            this.registeredDelivery = buffer.StUNI2dtu(ref offset);
+            this.replaceIfPresentFlag = buffer.StUNI2dtu(ref offset);
+            this.dataCoding = buffer.StUNI2dtu(ref offset);
+            this.smDefaultMsgId = buffer.StUNI2dtu(ref offset);
+            this.smLength = buffer.StUNI2dtu(ref offset);
+            if (this.smLength > 0)
+                this.shortMessage = new mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n(buffer.cb(ref offset, this.smLength));
+
+            while ((offset - start) < this.eSqhS8Ggc)
+            {
+                optional.Add(new TLV(buffer, ref offset));
+            }
+
+            if (this.smLength == 0)
+            {
+                TLV tlv = optional[OptionalTags.MessagePayload];
+                if (tlv != null)
+                    this.shortMessage = new mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n(tlv.Value);
+                TLV mr = optional[OptionalTags.SarMsgRefNum];
+                if (mr != null)
+                    this.messageReferenceNumber = mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.ca(optional[OptionalTags.SarMsgRefNum].Value, 0);
+                TLV ts = optional[OptionalTags.SarTotalSegments];
+                if (ts != null)
+                    this.totalSegments = optional[OptionalTags.SarTotalSegments].Value[0];
+                TLV sn = optional[OptionalTags.SarSegmentSeqnum];
+                if (sn != null)
+                    this.segmentNumber = optional[OptionalTags.SarSegmentSeqnum].Value[0];
+            }
+
+            // obtains user data headers
+            if (this.shortMessage != null && this.shortMessage.bx() > 0)
+            {
+                bool iaud = (this.MessageFeature == GSMSpecificFeatures.UDHI || this.MessageFeature == GSMSpecificFeatures.UDHIandReplyPath);
+                this.userData = UserData.bt(shortMessage.yt9OLIpGm(), iaud);
+
+                UserDataHeader udh = this.userData.Headers[InformationElementIdentifiers.ConcatenatedShortMessages8bit];
+                if (udh != null)
+                {
+                    this.messageReferenceNumber = udh.Data[0];
+                    this.totalSegments = udh.Data[1];
+                    this.segmentNumber = udh.Data[2];
+                }
+
+                udh = this.userData.Headers[InformationElementIdentifiers.ConcatenatedShortMessages16bit];
+                if (udh != null)
+                {
+                    this.messageReferenceNumber = mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.ca(udh.Data, 0);
+                    this.totalSegments = udh.Data[2];
+                    this.segmentNumber = udh.Data[3];
+                }
+            }
+            //Message part is not present.
+            else
+            {
+                userData = new UserData();
+            }
+        }
+
+        #region Serialization
+        ///<summary>Serializes the specified DeliverSm instance into a byte array.</summary>
+        ///<param name="deliver">The DeliverSm instance to serialize.</param>
+        public static byte[] Serialize(DeliverSm deliver)
+        {
+            IPacket p = deliver as IPacket;
+            return p.GetBytes();
+        }
+        ///<summary>Deserializes the specified array of bytes of a packet into a new instance of the DeliverSm class.</summary>
+        ///<param name="data">Packet byte array to deserialize.</param>
+        public static DeliverSm Deserialize(byte[] data)
+        {
+            int start = 0;
+            mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buffer = new mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n(data);
+            DeliverSm ds = DeliverSm.FJCt3u4l7(buffer, ref start);
+            return ds;
+        }
+        #endregion
+        void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            if (info == null)
+            {
+                throw new System.ArgumentNullException(e.q("aQBuAGYAbwA="));
+            }
+            info.AddValue(e.q("YgB5AHQAZQBzAA=="), DeliverSm.Serialize(this));
+        }
+        /// <summary>
+        /// Hidden constructor for Serializer
+        /// </summary>
+        protected DeliverSm(SerializationInfo info, StreamingContext context)
+        {
+            if (info == null)
+            {
+                throw new System.ArgumentNullException(e.q("aQBuAGYAbwA="));
+            }
+            optional = new TLVCollection();
+            mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buff = new mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n((byte[])info.GetValue(e.q("YgB5AHQAZQBzAA=="), typeof(byte[])));
+            int start = 0;
+            this.ReadFrom(buff, ref start);
+        }
+        static DeliverSm()
+        {
+        }
+    }
+}
