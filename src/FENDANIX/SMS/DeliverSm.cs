@@ -8,7 +8,7 @@ namespace FENDANIX.SMS
 {
     ///<summary>Packet used to send SMS to ESME.</summary>
     [System.Serializable]
-    public class DeliverSm : Header, ISerializable
+    public class DeliverSm : Header, ISerializable, IPacket
     {
         private string serviceType;
         private byte sourceAddrTon;
@@ -390,6 +390,10 @@ namespace FENDANIX.SMS
             return ds;
         }
         #endregion
+        byte[] IPacket.GetBytes()
+        {
+            return this.packetBytes;
+        }
         void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
         {
             if (info == null)

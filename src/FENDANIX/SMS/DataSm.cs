@@ -1,0 +1,26 @@
+namespace FENDANIX.SMS
+{
+    ///<summary>Transfers data between the SMSC and the ESME.</summary>
+    public class DataSm : Header
+    {
+        private string sourceAddr;
+        ///<summary>Constructs a new instance of the DataSm class.</summary>
+        public DataSm()
+        {
+            this.nXgLZIso8 = CommandSet.DataSm;
+            aq = TkfP6cTnt3h3o9bZXa.UrGR2rkChB76eQH84G.cg();
+        }
+        ///<summary>Address of the SME which originated this message.</summary>
+        public string SourceAddr
+        {
+            get
+            {
+                return this.sourceAddr;
+            }
+            set
+            {
+                this.sourceAddr = value;
+            }
+        }
+    }
+}
