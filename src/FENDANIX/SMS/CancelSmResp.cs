@@ -14,7 +14,7 @@ namespace FENDANIX.SMS
         public CancelSmResp(CommandStatus status)
         {
             this.eSqhS8Ggc = 16;
-            this.nXgLZIso8 = CommandSet.QuerySmResp;
+            this.nXgLZIso8 = CommandSet.CancelSmResp;
             this.ATAkui8T0 = status;
             this.aq = 0;
         }
@@ -33,6 +33,14 @@ namespace FENDANIX.SMS
                 response = null;
             }
             return response;
+        }
+        ///<summary>Deserializes the specified array of bytes of a packet into a new instance of the CancelSmResp class.</summary>
+        ///<param name="data">Packet byte array to deserialize.</param>
+        public static CancelSmResp Deserialize(byte[] data)
+        {
+            int start = 0;
+            mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buffer = new mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n(data);
+            return CancelSmResp.FJCt3u4l7(buffer, ref start);
         }
     }
 }
