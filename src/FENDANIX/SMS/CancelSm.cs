@@ -150,7 +150,7 @@ namespace FENDANIX.SMS
             {
                 string text = value;
                 int maxLength = 20;
-                if (text.Length > maxLength)
+                if (text != null && text.Length > maxLength)
                 {
                     throw new System.ArgumentOutOfRangeException(e.q("UwBlAHIAdgBpAGMAZQBUAHkAcABlAA=="), e.q("TABlAG4AZwB0AGgAIAB0AG8AbwAgAGwAbwBuAGcALgAgAFMAaABvAHUAbABkACAAYgBlACAAbgBvAHQAIABtAG8AcgBlACAAdABoAGEAbgAgAA==") + maxLength + e.q("LgA="));
                 }
@@ -160,8 +160,8 @@ namespace FENDANIX.SMS
         internal mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n FJCt3u4l7()
         {
             mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buffer = (mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.bz((uint)this.nXgLZIso8) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.bz((uint)this.ATAkui8T0) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.bz(aq) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.LV4CBrlg4(this.serviceType) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.LV4CBrlg4(this.messageId) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.Ny8SojgkU(this.sourceTon) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.Ny8SojgkU(this.sourceNpi) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.LV4CBrlg4(this.sourceAddr) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.Ny8SojgkU(this.destTon) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.Ny8SojgkU(this.destNpi) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.LV4CBrlg4(this.destAddr));
-            this.eSqhS8Ggc = System.Convert.ToUInt32(buffer.bx());
-            buffer = mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.bz(this.eSqhS8Ggc + 4) + buffer;
+            this.eSqhS8Ggc = System.Convert.ToUInt32(buffer.bx()) + 4;
+            buffer = mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.bz(this.eSqhS8Ggc) + buffer;
             return buffer;
         }
 

@@ -185,7 +185,7 @@ namespace FENDANIX.SMS
             }
             set
             {
-                this.esmClass |= System.Convert.ToByte(value);
+                this.esmClass = (byte)((this.esmClass & ~0x03) | System.Convert.ToByte(value));
             }
         }
 
@@ -198,7 +198,7 @@ namespace FENDANIX.SMS
             }
             set
             {
-                this.esmClass |= System.Convert.ToByte(value);
+                this.esmClass = (byte)((this.esmClass & ~0x3C) | System.Convert.ToByte(value));
             }
         }
 
@@ -220,7 +220,7 @@ namespace FENDANIX.SMS
             }
             set
             {
-                this.registeredDelivery |= System.Convert.ToByte(value);
+                this.registeredDelivery = (byte)((this.registeredDelivery & ~0x3) | System.Convert.ToByte(value));
             }
         }
 
@@ -234,7 +234,7 @@ namespace FENDANIX.SMS
             }
             set
             {
-                this.registeredDelivery |= System.Convert.ToByte(value);
+                this.registeredDelivery = (byte)((this.registeredDelivery & ~0xC) | System.Convert.ToByte(value));
             }
         }
 
@@ -248,7 +248,7 @@ namespace FENDANIX.SMS
             }
             set
             {
-                this.registeredDelivery |= System.Convert.ToByte(value);
+                this.registeredDelivery = (byte)((this.registeredDelivery & ~0x10) | System.Convert.ToByte(value));
             }
         }
 
