@@ -20,7 +20,7 @@ namespace FENDANIX.SMS
         public CancelSm()
         {
             this.nXgLZIso8 = CommandSet.CancelSm;
-            aq = TkfP6cTnt3h3o9bZXa.UrGR2rkChB76eQH84G.cg();
+            aq = SequenceGenerator.Next();
         }
         ///<summary>Creates a new instance of the CancelSm class.</summary>
         ///<param name="serviceType">The service_type parameter can be used to indicate the SMS Application service, associated with the message. 
@@ -157,17 +157,17 @@ namespace FENDANIX.SMS
                 this.destAddr = text;
             }
         }
-        internal mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n FJCt3u4l7()
+        internal ByteBuffer FJCt3u4l7()
         {
-            mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buffer = (mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.bz((uint)this.nXgLZIso8) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.bz((uint)this.ATAkui8T0) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.bz(aq) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.LV4CBrlg4(this.serviceType) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.LV4CBrlg4(this.messageId) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.Ny8SojgkU(this.sourceTon) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.Ny8SojgkU(this.sourceNpi) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.LV4CBrlg4(this.sourceAddr) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.Ny8SojgkU(this.destTon) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.Ny8SojgkU(this.destNpi) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.LV4CBrlg4(this.destAddr));
-            this.eSqhS8Ggc = System.Convert.ToUInt32(buffer.bx()) + 4;
-            buffer = mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.bz(this.eSqhS8Ggc) + buffer;
+            ByteBuffer buffer = (ByteBuffer.FromUInt32((uint)this.nXgLZIso8) + ByteBuffer.FromUInt32((uint)this.ATAkui8T0) + ByteBuffer.FromUInt32(aq) + ByteBuffer.FromCOctetString(this.serviceType) + ByteBuffer.FromCOctetString(this.messageId) + ByteBuffer.FromByte(this.sourceTon) + ByteBuffer.FromByte(this.sourceNpi) + ByteBuffer.FromCOctetString(this.sourceAddr) + ByteBuffer.FromByte(this.destTon) + ByteBuffer.FromByte(this.destNpi) + ByteBuffer.FromCOctetString(this.destAddr));
+            this.eSqhS8Ggc = System.Convert.ToUInt32(buffer.Length()) + 4;
+            buffer = ByteBuffer.FromUInt32(this.eSqhS8Ggc) + buffer;
             return buffer;
         }
 
         byte[] IPacket.GetBytes()
         {
-            return this.FJCt3u4l7().yt9OLIpGm();
+            return this.FJCt3u4l7().ToArray();
         }
     }
 }

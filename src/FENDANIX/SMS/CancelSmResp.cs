@@ -18,15 +18,15 @@ namespace FENDANIX.SMS
             this.ATAkui8T0 = status;
             this.aq = 0;
         }
-        internal static CancelSmResp FJCt3u4l7(mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buffer, ref int offset)
+        internal static CancelSmResp FJCt3u4l7(ByteBuffer buffer, ref int offset)
         {
             CancelSmResp response = new CancelSmResp();
             try
             {
-                response.eSqhS8Ggc = buffer.iFxhiJ03x(ref offset);
-                response.nXgLZIso8 = (CommandSet)buffer.iFxhiJ03x(ref offset);
-                response.ATAkui8T0 = (CommandStatus)buffer.iFxhiJ03x(ref offset);
-                response.aq = buffer.iFxhiJ03x(ref offset);
+                response.eSqhS8Ggc = buffer.ReadUInt32(ref offset);
+                response.nXgLZIso8 = (CommandSet)buffer.ReadUInt32(ref offset);
+                response.ATAkui8T0 = (CommandStatus)buffer.ReadUInt32(ref offset);
+                response.aq = buffer.ReadUInt32(ref offset);
             }
             catch
             {
@@ -39,7 +39,7 @@ namespace FENDANIX.SMS
         public static CancelSmResp Deserialize(byte[] data)
         {
             int start = 0;
-            mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buffer = new mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n(data);
+            ByteBuffer buffer = new ByteBuffer(data);
             return CancelSmResp.FJCt3u4l7(buffer, ref start);
         }
     }

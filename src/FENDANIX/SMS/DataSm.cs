@@ -8,7 +8,7 @@ namespace FENDANIX.SMS
         public DataSm()
         {
             this.nXgLZIso8 = CommandSet.DataSm;
-            aq = TkfP6cTnt3h3o9bZXa.UrGR2rkChB76eQH84G.cg();
+            aq = SequenceGenerator.Next();
         }
         ///<summary>Address of the SME which originated this message.</summary>
         public string SourceAddr

@@ -15,7 +15,7 @@ namespace FENDANIX.SMS
         {
             this.optional = new TLVCollection();
             this.nXgLZIso8 = CommandSet.DataSmResp;
-            aq = TkfP6cTnt3h3o9bZXa.UrGR2rkChB76eQH84G.cg();
+            aq = SequenceGenerator.Next();
         }
         ///<summary>Constructs a new instance of the DataSmResp class.</summary>
         ///<param name="status">Command status.</param>
@@ -45,27 +45,27 @@ namespace FENDANIX.SMS
                 return this.optional;
             }
         }
-        internal mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n FJCt3u4l7()
+        internal ByteBuffer FJCt3u4l7()
         {
-            mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buffer = mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.bz((uint)this.nXgLZIso8) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.bz((uint)this.ATAkui8T0) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.bz(aq) + mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.Ny8SojgkU(this.messageId);
+            ByteBuffer buffer = ByteBuffer.FromUInt32((uint)this.nXgLZIso8) + ByteBuffer.FromUInt32((uint)this.ATAkui8T0) + ByteBuffer.FromUInt32(aq) + ByteBuffer.FromByte(this.messageId);
             if (this.optional.Count > 0)
             {
-                mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n options = new mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n();
+                ByteBuffer options = new ByteBuffer();
                 foreach (System.Object item in this.optional)
                 {
                     options += (item as TLV).br();
                 }
                 buffer += options;
             }
-            this.eSqhS8Ggc = System.Convert.ToUInt32(buffer.bx());
+            this.eSqhS8Ggc = System.Convert.ToUInt32(buffer.Length());
             this.eSqhS8Ggc += System.Convert.ToUInt32(4);
-            buffer = mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.bz(this.eSqhS8Ggc) + buffer;
+            buffer = ByteBuffer.FromUInt32(this.eSqhS8Ggc) + buffer;
             return buffer;
         }
 
         byte[] IPacket.GetBytes()
         {
-            return this.FJCt3u4l7().yt9OLIpGm();
+            return this.FJCt3u4l7().ToArray();
         }
     }
 }

@@ -27,7 +27,7 @@ namespace FENDANIX.SMS
         private byte dataCoding;
         private byte smDefaultMsgId;
         private byte smLength;
-        private mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n shortMessage;
+        private ByteBuffer shortMessage;
         private UserData userData;
         private TLVCollection optional;
         private ushort messageReferenceNumber;
@@ -43,7 +43,7 @@ namespace FENDANIX.SMS
             optional = new TLVCollection();
         }
 
-        internal DeliverSm(Header head, mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buf)
+        internal DeliverSm(Header head, ByteBuffer buf)
         {
             this.eSqhS8Ggc = head.Length;
             this.nXgLZIso8 = head.Command;
@@ -270,7 +270,7 @@ namespace FENDANIX.SMS
             }
         }
         #endregion
-        static internal DeliverSm FJCt3u4l7(mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buffer, ref int offset)
+        static internal DeliverSm FJCt3u4l7(ByteBuffer buffer, ref int offset)
         {
             DeliverSm packet = new DeliverSm();
             try
@@ -284,12 +284,12 @@ namespace FENDANIX.SMS
             return packet;
         }
 
-        private void ReadFrom(mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buffer, ref int offset)
+        private void ReadFrom(ByteBuffer buffer, ref int offset)
         {
             int start = offset;
 
-            this.eSqhS8Ggc = buffer.iFxhiJ03x(ref offset);
-            long available = System.Convert.ToInt64(buffer.bx()) - start;
+            this.eSqhS8Ggc = buffer.ReadUInt32(ref offset);
+            long available = System.Convert.ToInt64(buffer.Length()) - start;
             if (this.eSqhS8Ggc > available)
             {
                 throw new System.ArgumentOutOfRangeException("buffer");
@@ -297,30 +297,30 @@ namespace FENDANIX.SMS
             this.packetBytes = new byte[this.eSqhS8Ggc];
             for (int i = 0; i < this.eSqhS8Ggc; i++)
             {
-                this.packetBytes[i] = buffer.yt9OLIpGm()[offset - 4 + i];
+                this.packetBytes[i] = buffer.ToArray()[offset - 4 + i];
             }
-            this.nXgLZIso8 = (CommandSet)buffer.iFxhiJ03x(ref offset);
-            this.ATAkui8T0 = (CommandStatus)buffer.iFxhiJ03x(ref offset);
-            aq = buffer.iFxhiJ03x(ref offset);
-            this.serviceType = buffer.c58A4MQLf(ref offset);
-            this.sourceAddrTon = buffer.StUNI2dtu(ref offset);
-            this.sourceAddrNpi = buffer.StUNI2dtu(ref offset);
-            this.sourceAddr = buffer.c58A4MQLf(ref offset);
-            this.destAddrTon = buffer.StUNI2dtu(ref offset);
-            this.destAddrNpi = buffer.StUNI2dtu(ref offset);
-            this.destAddr = buffer.c58A4MQLf(ref offset);
-            this.esmClass = buffer.StUNI2dtu(ref offset);
-            this.protocolId = buffer.StUNI2dtu(ref offset);
-            this.priorityFlag = buffer.StUNI2dtu(ref offset);
-            this.scheduleDeliveryTime = buffer.c58A4MQLf(ref offset);
-            this.validityPeriod = buffer.c58A4MQLf(ref offset);
-            this.registeredDelivery = buffer.StUNI2dtu(ref offset);
-            this.replaceIfPresentFlag = buffer.StUNI2dtu(ref offset);
-            this.dataCoding = buffer.StUNI2dtu(ref offset);
-            this.smDefaultMsgId = buffer.StUNI2dtu(ref offset);
-            this.smLength = buffer.StUNI2dtu(ref offset);
+            this.nXgLZIso8 = (CommandSet)buffer.ReadUInt32(ref offset);
+            this.ATAkui8T0 = (CommandStatus)buffer.ReadUInt32(ref offset);
+            aq = buffer.ReadUInt32(ref offset);
+            this.serviceType = buffer.ReadCOctetString(ref offset);
+            this.sourceAddrTon = buffer.ReadByte(ref offset);
+            this.sourceAddrNpi = buffer.ReadByte(ref offset);
+            this.sourceAddr = buffer.ReadCOctetString(ref offset);
+            this.destAddrTon = buffer.ReadByte(ref offset);
+            this.destAddrNpi = buffer.ReadByte(ref offset);
+            this.destAddr = buffer.ReadCOctetString(ref offset);
+            this.esmClass = buffer.ReadByte(ref offset);
+            this.protocolId = buffer.ReadByte(ref offset);
+            this.priorityFlag = buffer.ReadByte(ref offset);
+            this.scheduleDeliveryTime = buffer.ReadCOctetString(ref offset);
+            this.validityPeriod = buffer.ReadCOctetString(ref offset);
+            this.registeredDelivery = buffer.ReadByte(ref offset);
+            this.replaceIfPresentFlag = buffer.ReadByte(ref offset);
+            this.dataCoding = buffer.ReadByte(ref offset);
+            this.smDefaultMsgId = buffer.ReadByte(ref offset);
+            this.smLength = buffer.ReadByte(ref offset);
             if (this.smLength > 0)
-                this.shortMessage = new mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n(buffer.cb(ref offset, this.smLength));
+                this.shortMessage = new ByteBuffer(buffer.ReadBytes(ref offset, this.smLength));
 
             while ((offset - start) < this.eSqhS8Ggc)
             {
@@ -331,10 +331,10 @@ namespace FENDANIX.SMS
             {
                 TLV tlv = optional[OptionalTags.MessagePayload];
                 if (tlv != null)
-                    this.shortMessage = new mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n(tlv.Value);
+                    this.shortMessage = new ByteBuffer(tlv.Value);
                 TLV mr = optional[OptionalTags.SarMsgRefNum];
                 if (mr != null)
-                    this.messageReferenceNumber = mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.ca(optional[OptionalTags.SarMsgRefNum].Value, 0);
+                    this.messageReferenceNumber = ByteBuffer.ToUInt16(optional[OptionalTags.SarMsgRefNum].Value, 0);
                 TLV ts = optional[OptionalTags.SarTotalSegments];
                 if (ts != null)
                     this.totalSegments = optional[OptionalTags.SarTotalSegments].Value[0];
@@ -344,10 +344,10 @@ namespace FENDANIX.SMS
             }
 
             // obtains user data headers
-            if (this.shortMessage != null && this.shortMessage.bx() > 0)
+            if (this.shortMessage != null && this.shortMessage.Length() > 0)
             {
                 bool iaud = (this.MessageFeature == GSMSpecificFeatures.UDHI || this.MessageFeature == GSMSpecificFeatures.UDHIandReplyPath);
-                this.userData = UserData.bt(shortMessage.yt9OLIpGm(), iaud);
+                this.userData = UserData.bt(shortMessage.ToArray(), iaud);
 
                 UserDataHeader udh = this.userData.Headers[InformationElementIdentifiers.ConcatenatedShortMessages8bit];
                 if (udh != null)
@@ -360,7 +360,7 @@ namespace FENDANIX.SMS
                 udh = this.userData.Headers[InformationElementIdentifiers.ConcatenatedShortMessages16bit];
                 if (udh != null)
                 {
-                    this.messageReferenceNumber = mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.ca(udh.Data, 0);
+                    this.messageReferenceNumber = ByteBuffer.ToUInt16(udh.Data, 0);
                     this.totalSegments = udh.Data[2];
                     this.segmentNumber = udh.Data[3];
                 }
@@ -385,7 +385,7 @@ namespace FENDANIX.SMS
         public static DeliverSm Deserialize(byte[] data)
         {
             int start = 0;
-            mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buffer = new mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n(data);
+            ByteBuffer buffer = new ByteBuffer(data);
             DeliverSm ds = DeliverSm.FJCt3u4l7(buffer, ref start);
             return ds;
         }
@@ -412,7 +412,7 @@ namespace FENDANIX.SMS
                 throw new System.ArgumentNullException(e.q("aQBuAGYAbwA="));
             }
             optional = new TLVCollection();
-            mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buff = new mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n((byte[])info.GetValue(e.q("YgB5AHQAZQBzAA=="), typeof(byte[])));
+            ByteBuffer buff = new ByteBuffer((byte[])info.GetValue(e.q("YgB5AHQAZQBzAA=="), typeof(byte[])));
             int start = 0;
             this.ReadFrom(buff, ref start);
         }

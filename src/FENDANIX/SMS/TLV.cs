@@ -13,11 +13,11 @@ namespace FENDANIX.SMS
             this.tag = tag;
             this.value = value;
         }
-        internal TLV(mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buffer, ref int offset)
+        internal TLV(ByteBuffer buffer, ref int offset)
         {
-            this.tag = (OptionalTags)mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.ca(buffer.cb(ref offset, 2), 0);
-            int length = mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n.ca(buffer.cb(ref offset, 2), 0);
-            this.value = buffer.cb(ref offset, length);
+            this.tag = (OptionalTags)ByteBuffer.ToUInt16(buffer.ReadBytes(ref offset, 2), 0);
+            int length = ByteBuffer.ToUInt16(buffer.ReadBytes(ref offset, 2), 0);
+            this.value = buffer.ReadBytes(ref offset, length);
         }
         ///<summary>The parameter's tag.</summary>
         public OptionalTags Tag
@@ -35,11 +35,11 @@ namespace FENDANIX.SMS
                 return this.value;
             }
         }
-        internal mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n br()
+        internal ByteBuffer br()
         {
             ushort tag = (ushort)this.tag;
             ushort length = (ushort)this.value.Length;
-            return new mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n(new byte[] { (byte)(tag >> 8), (byte)tag, (byte)(length >> 8), (byte)length }) + new mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n(this.value);
+            return new ByteBuffer(new byte[] { (byte)(tag >> 8), (byte)tag, (byte)(length >> 8), (byte)length }) + new ByteBuffer(this.value);
         }
     }
 }

@@ -14,19 +14,19 @@ namespace FENDANIX.SMS
         internal static UserData bt(byte[] data, bool hasHeader)
         {
             UserData userData = new UserData();
-            mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n buffer = new mpw7GgwscqfbQg3AMx.sp981GQRSTXirVJu0n(data);
+            ByteBuffer buffer = new ByteBuffer(data);
             int offset = 0;
             if (hasHeader)
             {
-                int end = buffer.StUNI2dtu(ref offset) + 1;
+                int end = buffer.ReadByte(ref offset) + 1;
                 while (offset < end)
                 {
-                    InformationElementIdentifiers identifier = (InformationElementIdentifiers)buffer.StUNI2dtu(ref offset);
-                    byte length = buffer.StUNI2dtu(ref offset);
-                    userData.headers.Add(new UserDataHeader(identifier, buffer.cb(ref offset, length)));
+                    InformationElementIdentifiers identifier = (InformationElementIdentifiers)buffer.ReadByte(ref offset);
+                    byte length = buffer.ReadByte(ref offset);
+                    userData.headers.Add(new UserDataHeader(identifier, buffer.ReadBytes(ref offset, length)));
                 }
             }
-            userData.shortMessage = buffer.cb(ref offset, data.Length - offset);
+            userData.shortMessage = buffer.ReadBytes(ref offset, data.Length - offset);
             return userData;
         }
         ///<summary>The information elements of the User Data Header.</summary>
