@@ -19,8 +19,8 @@ namespace FENDANIX.SMS
         ///<summary>Instaces a new instance of the CancelSm class.</summary>
         public CancelSm()
         {
-            this.nXgLZIso8 = CommandSet.CancelSm;
-            aq = SequenceGenerator.Next();
+            this.commandId = CommandSet.CancelSm;
+            sequenceNumber = SequenceGenerator.Next();
         }
         ///<summary>Creates a new instance of the CancelSm class.</summary>
         ///<param name="serviceType">The service_type parameter can be used to indicate the SMS Application service, associated with the message. 
@@ -157,17 +157,17 @@ namespace FENDANIX.SMS
                 this.destAddr = text;
             }
         }
-        internal ByteBuffer FJCt3u4l7()
+        internal ByteBuffer Encode()
         {
-            ByteBuffer buffer = (ByteBuffer.FromUInt32((uint)this.nXgLZIso8) + ByteBuffer.FromUInt32((uint)this.ATAkui8T0) + ByteBuffer.FromUInt32(aq) + ByteBuffer.FromCOctetString(this.serviceType) + ByteBuffer.FromCOctetString(this.messageId) + ByteBuffer.FromByte(this.sourceTon) + ByteBuffer.FromByte(this.sourceNpi) + ByteBuffer.FromCOctetString(this.sourceAddr) + ByteBuffer.FromByte(this.destTon) + ByteBuffer.FromByte(this.destNpi) + ByteBuffer.FromCOctetString(this.destAddr));
-            this.eSqhS8Ggc = System.Convert.ToUInt32(buffer.Length()) + 4;
-            buffer = ByteBuffer.FromUInt32(this.eSqhS8Ggc) + buffer;
+            ByteBuffer buffer = (ByteBuffer.FromUInt32((uint)this.commandId) + ByteBuffer.FromUInt32((uint)this.commandStatus) + ByteBuffer.FromUInt32(sequenceNumber) + ByteBuffer.FromCOctetString(this.serviceType) + ByteBuffer.FromCOctetString(this.messageId) + ByteBuffer.FromByte(this.sourceTon) + ByteBuffer.FromByte(this.sourceNpi) + ByteBuffer.FromCOctetString(this.sourceAddr) + ByteBuffer.FromByte(this.destTon) + ByteBuffer.FromByte(this.destNpi) + ByteBuffer.FromCOctetString(this.destAddr));
+            this.commandLength = System.Convert.ToUInt32(buffer.Length()) + 4;
+            buffer = ByteBuffer.FromUInt32(this.commandLength) + buffer;
             return buffer;
         }
 
         byte[] IPacket.GetBytes()
         {
-            return this.FJCt3u4l7().ToArray();
+            return this.Encode().ToArray();
         }
     }
 }

@@ -13,20 +13,20 @@ namespace FENDANIX.SMS
         ///<param name="status">SMSC error code.</param>
         public CancelSmResp(CommandStatus status)
         {
-            this.eSqhS8Ggc = 16;
-            this.nXgLZIso8 = CommandSet.CancelSmResp;
-            this.ATAkui8T0 = status;
-            this.aq = 0;
+            this.commandLength = 16;
+            this.commandId = CommandSet.CancelSmResp;
+            this.commandStatus = status;
+            this.sequenceNumber = 0;
         }
-        internal static CancelSmResp FJCt3u4l7(ByteBuffer buffer, ref int offset)
+        internal static CancelSmResp Decode(ByteBuffer buffer, ref int offset)
         {
             CancelSmResp response = new CancelSmResp();
             try
             {
-                response.eSqhS8Ggc = buffer.ReadUInt32(ref offset);
-                response.nXgLZIso8 = (CommandSet)buffer.ReadUInt32(ref offset);
-                response.ATAkui8T0 = (CommandStatus)buffer.ReadUInt32(ref offset);
-                response.aq = buffer.ReadUInt32(ref offset);
+                response.commandLength = buffer.ReadUInt32(ref offset);
+                response.commandId = (CommandSet)buffer.ReadUInt32(ref offset);
+                response.commandStatus = (CommandStatus)buffer.ReadUInt32(ref offset);
+                response.sequenceNumber = buffer.ReadUInt32(ref offset);
             }
             catch
             {
@@ -40,7 +40,7 @@ namespace FENDANIX.SMS
         {
             int start = 0;
             ByteBuffer buffer = new ByteBuffer(data);
-            return CancelSmResp.FJCt3u4l7(buffer, ref start);
+            return CancelSmResp.Decode(buffer, ref start);
         }
     }
 }

@@ -7,8 +7,8 @@ namespace FENDANIX.SMS
         ///<summary>Constructs a new instance of the DataSm class.</summary>
         public DataSm()
         {
-            this.nXgLZIso8 = CommandSet.DataSm;
-            aq = SequenceGenerator.Next();
+            this.commandId = CommandSet.DataSm;
+            sequenceNumber = SequenceGenerator.Next();
         }
         ///<summary>Address of the SME which originated this message.</summary>
         public string SourceAddr

@@ -14,27 +14,27 @@ namespace FENDANIX.SMS
         public DataSmResp()
         {
             this.optional = new TLVCollection();
-            this.nXgLZIso8 = CommandSet.DataSmResp;
-            aq = SequenceGenerator.Next();
+            this.commandId = CommandSet.DataSmResp;
+            sequenceNumber = SequenceGenerator.Next();
         }
         ///<summary>Constructs a new instance of the DataSmResp class.</summary>
         ///<param name="status">Command status.</param>
         ///<param name="sequence">Sequence number.</param>
         public DataSmResp(CommandStatus status, uint sequence)
         {
-            this.nXgLZIso8 = CommandSet.DataSmResp;
-            aq = sequence;
-            this.ATAkui8T0 = status;
+            this.commandId = CommandSet.DataSmResp;
+            sequenceNumber = sequence;
+            this.commandStatus = status;
             this.optional = new TLVCollection();
         }
         ///<summary>Constructs a new instance of the DataSmResp class.</summary>
         ///<param name="dp">DataSm packet to reference for the new instance.</param>
         public DataSmResp(DataSm dp)
         {
-            this.nXgLZIso8 = CommandSet.DataSmResp;
-            aq = dp.Sequence;
+            this.commandId = CommandSet.DataSmResp;
+            sequenceNumber = dp.Sequence;
             if (dp.SourceAddr == string.Empty || dp.SourceAddr == null)
-                this.ATAkui8T0 = CommandStatus.ESME_RINVSRCADR;
+                this.commandStatus = CommandStatus.ESME_RINVSRCADR;
             this.optional = new TLVCollection();
         }
         ///<summary>Optional parameters.</summary>
@@ -45,27 +45,27 @@ namespace FENDANIX.SMS
                 return this.optional;
             }
         }
-        internal ByteBuffer FJCt3u4l7()
+        internal ByteBuffer Encode()
         {
-            ByteBuffer buffer = ByteBuffer.FromUInt32((uint)this.nXgLZIso8) + ByteBuffer.FromUInt32((uint)this.ATAkui8T0) + ByteBuffer.FromUInt32(aq) + ByteBuffer.FromByte(this.messageId);
+            ByteBuffer buffer = ByteBuffer.FromUInt32((uint)this.commandId) + ByteBuffer.FromUInt32((uint)this.commandStatus) + ByteBuffer.FromUInt32(sequenceNumber) + ByteBuffer.FromByte(this.messageId);
             if (this.optional.Count > 0)
             {
                 ByteBuffer options = new ByteBuffer();
                 foreach (System.Object item in this.optional)
                 {
-                    options += (item as TLV).br();
+                    options += (item as TLV).Encode();
                 }
                 buffer += options;
             }
-            this.eSqhS8Ggc = System.Convert.ToUInt32(buffer.Length());
-            this.eSqhS8Ggc += System.Convert.ToUInt32(4);
-            buffer = ByteBuffer.FromUInt32(this.eSqhS8Ggc) + buffer;
+            this.commandLength = System.Convert.ToUInt32(buffer.Length());
+            this.commandLength += System.Convert.ToUInt32(4);
+            buffer = ByteBuffer.FromUInt32(this.commandLength) + buffer;
             return buffer;
         }
 
         byte[] IPacket.GetBytes()
         {
-            return this.FJCt3u4l7().ToArray();
+            return this.Encode().ToArray();
         }
     }
 }

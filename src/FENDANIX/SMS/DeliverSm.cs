@@ -45,10 +45,10 @@ namespace FENDANIX.SMS
 
         internal DeliverSm(Header head, ByteBuffer buf)
         {
-            this.eSqhS8Ggc = head.Length;
-            this.nXgLZIso8 = head.Command;
-            this.ATAkui8T0 = head.Status;
-            aq = head.Sequence;
+            this.commandLength = head.Length;
+            this.commandId = head.Command;
+            this.commandStatus = head.Status;
+            sequenceNumber = head.Sequence;
         }
         #endregion
 
@@ -270,7 +270,7 @@ namespace FENDANIX.SMS
             }
         }
         #endregion
-        static internal DeliverSm FJCt3u4l7(ByteBuffer buffer, ref int offset)
+        static internal DeliverSm Decode(ByteBuffer buffer, ref int offset)
         {
             DeliverSm packet = new DeliverSm();
             try
@@ -288,20 +288,20 @@ namespace FENDANIX.SMS
         {
             int start = offset;
 
-            this.eSqhS8Ggc = buffer.ReadUInt32(ref offset);
+            this.commandLength = buffer.ReadUInt32(ref offset);
             long available = System.Convert.ToInt64(buffer.Length()) - start;
-            if (this.eSqhS8Ggc > available)
+            if (this.commandLength > available)
             {
                 throw new System.ArgumentOutOfRangeException("buffer");
             }
-            this.packetBytes = new byte[this.eSqhS8Ggc];
-            for (int i = 0; i < this.eSqhS8Ggc; i++)
+            this.packetBytes = new byte[this.commandLength];
+            for (int i = 0; i < this.commandLength; i++)
             {
                 this.packetBytes[i] = buffer.ToArray()[offset - 4 + i];
             }
-            this.nXgLZIso8 = (CommandSet)buffer.ReadUInt32(ref offset);
-            this.ATAkui8T0 = (CommandStatus)buffer.ReadUInt32(ref offset);
-            aq = buffer.ReadUInt32(ref offset);
+            this.commandId = (CommandSet)buffer.ReadUInt32(ref offset);
+            this.commandStatus = (CommandStatus)buffer.ReadUInt32(ref offset);
+            sequenceNumber = buffer.ReadUInt32(ref offset);
             this.serviceType = buffer.ReadCOctetString(ref offset);
             this.sourceAddrTon = buffer.ReadByte(ref offset);
             this.sourceAddrNpi = buffer.ReadByte(ref offset);
@@ -322,7 +322,7 @@ namespace FENDANIX.SMS
             if (this.smLength > 0)
                 this.shortMessage = new ByteBuffer(buffer.ReadBytes(ref offset, this.smLength));
 
-            while ((offset - start) < this.eSqhS8Ggc)
+            while ((offset - start) < this.commandLength)
             {
                 optional.Add(new TLV(buffer, ref offset));
             }
@@ -346,8 +346,8 @@ namespace FENDANIX.SMS
             // obtains user data headers
             if (this.shortMessage != null && this.shortMessage.Length() > 0)
             {
-                bool iaud = (this.MessageFeature == GSMSpecificFeatures.UDHI || this.MessageFeature == GSMSpecificFeatures.UDHIandReplyPath);
-                this.userData = UserData.bt(shortMessage.ToArray(), iaud);
+                bool hasHeader = (this.MessageFeature == GSMSpecificFeatures.UDHI || this.MessageFeature == GSMSpecificFeatures.UDHIandReplyPath);
+                this.userData = UserData.Decode(shortMessage.ToArray(), hasHeader);
 
                 UserDataHeader udh = this.userData.Headers[InformationElementIdentifiers.ConcatenatedShortMessages8bit];
                 if (udh != null)
@@ -386,7 +386,7 @@ namespace FENDANIX.SMS
         {
             int start = 0;
             ByteBuffer buffer = new ByteBuffer(data);
-            DeliverSm ds = DeliverSm.FJCt3u4l7(buffer, ref start);
+            DeliverSm ds = DeliverSm.Decode(buffer, ref start);
             return ds;
         }
         #endregion

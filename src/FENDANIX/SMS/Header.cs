@@ -3,17 +3,17 @@ namespace FENDANIX.SMS
     ///<summary>The 16-octet SMPP header that every packet derives from.</summary>
     public class Header
     {
-        internal uint eSqhS8Ggc;
-        internal CommandSet nXgLZIso8;
-        internal CommandStatus ATAkui8T0;
-        internal uint aq;
+        internal uint commandLength;
+        internal CommandSet commandId;
+        internal CommandStatus commandStatus;
+        internal uint sequenceNumber;
 
         ///<summary>command_length: the octets of the whole packet.</summary>
         public uint Length
         {
             get
             {
-                return this.eSqhS8Ggc;
+                return this.commandLength;
             }
         }
         ///<summary>command_id: the type of the packet.</summary>
@@ -21,7 +21,7 @@ namespace FENDANIX.SMS
         {
             get
             {
-                return this.nXgLZIso8;
+                return this.commandId;
             }
         }
         ///<summary>command_status: the outcome of a request, in a response.</summary>
@@ -29,7 +29,7 @@ namespace FENDANIX.SMS
         {
             get
             {
-                return this.ATAkui8T0;
+                return this.commandStatus;
             }
         }
         ///<summary>sequence_number: pairs a response with its request.</summary>
@@ -37,7 +37,7 @@ namespace FENDANIX.SMS
         {
             get
             {
-                return this.aq;
+                return this.sequenceNumber;
             }
         }
     }

@@ -35,7 +35,7 @@ namespace FENDANIX.SMS
                 return this.value;
             }
         }
-        internal ByteBuffer br()
+        internal ByteBuffer Encode()
         {
             ushort tag = (ushort)this.tag;
             ushort length = (ushort)this.value.Length;

@@ -11,7 +11,7 @@ namespace FENDANIX.SMS
             this.headers = new UserDataHeaderCollection();
             this.shortMessage = new byte[0];
         }
-        internal static UserData bt(byte[] data, bool hasHeader)
+        internal static UserData Decode(byte[] data, bool hasHeader)
         {
             UserData userData = new UserData();
             ByteBuffer buffer = new ByteBuffer(data);
