@@ -2,7 +2,6 @@ using FENDANIX.SMS;
 using System;
 using System.Runtime.CompilerServices;
 using System.Security;
-using System.Text;
 using System.Net.Sockets;
 using System.Resources;
 using System.Text;
@@ -42,8 +41,7 @@ internal class e
 
 		internal static int r()
 		{
-			int result = 0;
-			return result;
+			return 0;
 		}
 
 		internal static object s()

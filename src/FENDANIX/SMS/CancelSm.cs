@@ -58,13 +58,12 @@ namespace FENDANIX.SMS
             }
             set
             {
-                string text = value;
                 int maxLength = 5;
-                if (text != null && text.Length > maxLength)
+                if (value != null && value.Length > maxLength)
                 {
                     throw new System.ArgumentOutOfRangeException(e.q("UwBlAHIAdgBpAGMAZQBUAHkAcABlAA=="), e.q("TABlAG4AZwB0AGgAIAB0AG8AbwAgAGwAbwBuAGcALgAgAFMAaABvAHUAbABkACAAYgBlACAAbgBvAHQAIABtAG8AcgBlACAAdABoAGEAbgAgAA==") + maxLength + e.q("LgA="));
                 }
-                this.serviceType = text;
+                this.serviceType = value;
             }
         }
         ///<summary>The SMSC message ID of the message to be cancelled.</summary>
@@ -88,7 +87,7 @@ namespace FENDANIX.SMS
             }
             set
             {
-                this.sourceTon = System.Convert.ToByte(value);
+                this.sourceTon = value;
             }
         }
         ///<summary>Numbering Plan Indicator for message originating address. If not known, set to NULL (Unknown).</summary>
@@ -100,7 +99,7 @@ namespace FENDANIX.SMS
             }
             set
             {
-                this.sourceNpi = System.Convert.ToByte(value);
+                this.sourceNpi = value;
             }
         }
         ///<summary>Message Originating Address.</summary>
@@ -124,7 +123,7 @@ namespace FENDANIX.SMS
             }
             set
             {
-                this.destTon = System.Convert.ToByte(value);
+                this.destTon = value;
             }
         }
         ///<summary>Numbering Plan Indicator for destination.</summary>
@@ -136,7 +135,7 @@ namespace FENDANIX.SMS
             }
             set
             {
-                this.destNpi = System.Convert.ToByte(value);
+                this.destNpi = value;
             }
         }
         ///<summary>Destination Address (i.e. CDMA / TDMA / GSM number, short code or alphanumeric #), of message / messages to be cancelled.</summary>
@@ -148,18 +147,17 @@ namespace FENDANIX.SMS
             }
             set
             {
-                string text = value;
                 int maxLength = 20;
-                if (text != null && text.Length > maxLength)
+                if (value != null && value.Length > maxLength)
                 {
                     throw new System.ArgumentOutOfRangeException(e.q("UwBlAHIAdgBpAGMAZQBUAHkAcABlAA=="), e.q("TABlAG4AZwB0AGgAIAB0AG8AbwAgAGwAbwBuAGcALgAgAFMAaABvAHUAbABkACAAYgBlACAAbgBvAHQAIABtAG8AcgBlACAAdABoAGEAbgAgAA==") + maxLength + e.q("LgA="));
                 }
-                this.destAddr = text;
+                this.destAddr = value;
             }
         }
         internal ByteBuffer Encode()
         {
-            ByteBuffer buffer = (ByteBuffer.FromUInt32((uint)this.commandId) + ByteBuffer.FromUInt32((uint)this.commandStatus) + ByteBuffer.FromUInt32(sequenceNumber) + ByteBuffer.FromCOctetString(this.serviceType) + ByteBuffer.FromCOctetString(this.messageId) + ByteBuffer.FromByte(this.sourceTon) + ByteBuffer.FromByte(this.sourceNpi) + ByteBuffer.FromCOctetString(this.sourceAddr) + ByteBuffer.FromByte(this.destTon) + ByteBuffer.FromByte(this.destNpi) + ByteBuffer.FromCOctetString(this.destAddr));
+            ByteBuffer buffer = ByteBuffer.FromUInt32((uint)this.commandId) + ByteBuffer.FromUInt32((uint)this.commandStatus) + ByteBuffer.FromUInt32(sequenceNumber) + ByteBuffer.FromCOctetString(this.serviceType) + ByteBuffer.FromCOctetString(this.messageId) + ByteBuffer.FromByte(this.sourceTon) + ByteBuffer.FromByte(this.sourceNpi) + ByteBuffer.FromCOctetString(this.sourceAddr) + ByteBuffer.FromByte(this.destTon) + ByteBuffer.FromByte(this.destNpi) + ByteBuffer.FromCOctetString(this.destAddr);
             this.commandLength = System.Convert.ToUInt32(buffer.Length()) + 4;
             buffer = ByteBuffer.FromUInt32(this.commandLength) + buffer;
             return buffer;

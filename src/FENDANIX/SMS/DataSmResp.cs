@@ -51,14 +51,14 @@ namespace FENDANIX.SMS
             if (this.optional.Count > 0)
             {
                 ByteBuffer options = new ByteBuffer();
-                foreach (System.Object item in this.optional)
+                foreach (TLV item in this.optional)
                 {
-                    options += (item as TLV).Encode();
+                    options += item.Encode();
                 }
                 buffer += options;
             }
             this.commandLength = System.Convert.ToUInt32(buffer.Length());
-            this.commandLength += System.Convert.ToUInt32(4);
+            this.commandLength += 4;
             buffer = ByteBuffer.FromUInt32(this.commandLength) + buffer;
             return buffer;
         }

@@ -63,13 +63,12 @@ namespace FENDANIX.SMS
             }
             set
             {
-                string text = value;
                 int maxLength = 5;
-                if (text.Length > maxLength)
+                if (value.Length > maxLength)
                 {
                     throw new System.ArgumentOutOfRangeException(e.q("UwBlAHIAdgBpAGMAZQBUAHkAcABlAA=="), e.q("TABlAG4AZwB0AGgAIAB0AG8AbwAgAGwAbwBuAGcALgAgAFMAaABvAHUAbABkACAAYgBlACAAbgBvAHQAIABtAG8AcgBlACAAdABoAGEAbgAgAA==") + maxLength + e.q("LgA="));
                 }
-                this.serviceType = text;
+                this.serviceType = value;
             }
         }
 
@@ -334,13 +333,13 @@ namespace FENDANIX.SMS
                     this.shortMessage = new ByteBuffer(tlv.Value);
                 TLV mr = optional[OptionalTags.SarMsgRefNum];
                 if (mr != null)
-                    this.messageReferenceNumber = ByteBuffer.ToUInt16(optional[OptionalTags.SarMsgRefNum].Value, 0);
+                    this.messageReferenceNumber = ByteBuffer.ToUInt16(mr.Value, 0);
                 TLV ts = optional[OptionalTags.SarTotalSegments];
                 if (ts != null)
-                    this.totalSegments = optional[OptionalTags.SarTotalSegments].Value[0];
+                    this.totalSegments = ts.Value[0];
                 TLV sn = optional[OptionalTags.SarSegmentSeqnum];
                 if (sn != null)
-                    this.segmentNumber = optional[OptionalTags.SarSegmentSeqnum].Value[0];
+                    this.segmentNumber = sn.Value[0];
             }
 
             // obtains user data headers
@@ -377,8 +376,7 @@ namespace FENDANIX.SMS
         ///<param name="deliver">The DeliverSm instance to serialize.</param>
         public static byte[] Serialize(DeliverSm deliver)
         {
-            IPacket p = deliver as IPacket;
-            return p.GetBytes();
+            return ((IPacket)deliver).GetBytes();
         }
         ///<summary>Deserializes the specified array of bytes of a packet into a new instance of the DeliverSm class.</summary>
         ///<param name="data">Packet byte array to deserialize.</param>
@@ -386,8 +384,7 @@ namespace FENDANIX.SMS
         {
             int start = 0;
             ByteBuffer buffer = new ByteBuffer(data);
-            DeliverSm ds = DeliverSm.Decode(buffer, ref start);
-            return ds;
+            return DeliverSm.Decode(buffer, ref start);
         }
         #endregion
         byte[] IPacket.GetBytes()
@@ -415,9 +412,6 @@ namespace FENDANIX.SMS
             ByteBuffer buff = new ByteBuffer((byte[])info.GetValue(e.q("YgB5AHQAZQBzAA=="), typeof(byte[])));
             int start = 0;
             this.ReadFrom(buff, ref start);
-        }
-        static DeliverSm()
-        {
         }
     }
 }
